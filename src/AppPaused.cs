@@ -38,15 +38,10 @@ public class AppPaused : MonoBehaviour {
         if (!pauseStatus && !FirstTime)
         {
 
-            // Each clock field is subtracted on its own: pausing at 10:59:50 and resuming at
-            // 11:00:05 logs 1:-59:5.
-            hour = (int)(DateTime.Now.Hour - hour);
-            mint = (DateTime.Now.Minute - mint);
-            seconds = (DateTime.Now.Second - seconds);
-            if (seconds < 0)
-            {
-                seconds = (DateTime.Now.Second);
-            }
+            TimeSpan away = DateTime.Now.TimeOfDay - new TimeSpan(hour, mint, seconds) + TimeSpan.FromDays(1);
+            hour = away.Hours;
+            mint = away.Minutes;
+            seconds = away.Seconds;
             string planettime = hour.ToString() + ":" + mint.ToString() + ":" + seconds.ToString();
             Debug.Log("resume: " + planettime);
 

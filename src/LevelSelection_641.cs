@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LevelSelection_641 : MonoBehaviour
+{
+    public static int levelLoaded;
+}
