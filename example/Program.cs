@@ -11,7 +11,7 @@ foreach (float distance in new[] { 1f, 0.5f, 0f })
 {
     Console.WriteLine($"car at {distance}: {MoveCar(intro, distance)}");
 }
-LevelSelection_641.levelLoaded = 2;
+LevelSelection.levelLoaded = 2;
 intro.Play();
 Console.WriteLine($"loading screen {intro.LoadingScreen.activeSelf}, level {Application.loadedLevel}");
 foreach (bool paused in new[] { false, true, false })

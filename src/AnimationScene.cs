@@ -28,7 +28,7 @@ public class AnimationScene : MonoBehaviour
 
 	public void Play(){
 		LoadingScreen.SetActive (true);
-		Application.LoadLevel (LevelSelection_641.levelLoaded);
+		Application.LoadLevel (LevelSelection.levelLoaded);
 
 	
 	}

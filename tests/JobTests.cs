@@ -28,7 +28,7 @@ public class JobTests
     public void PlayShowsLoadingScreenAndLoadsLevel()
     {
         var (_, intro, _) = Scene();
-        LevelSelection_641.levelLoaded = 3;
+        LevelSelection.levelLoaded = 3;
         intro.Play();
         Assert.Equal((true, 3), (intro.LoadingScreen.activeSelf, Application.loadedLevel));
     }

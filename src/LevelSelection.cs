@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class LevelSelection_641 : MonoBehaviour
+public class LevelSelection : MonoBehaviour
 {
     public static int levelLoaded;
 }
