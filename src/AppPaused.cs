@@ -6,7 +6,7 @@ public class AppPaused : MonoBehaviour {
     private bool isPaused;
     private bool isFocused;
     private int hour;
-    private int mint;
+    private int minute;
     private int seconds;
     static bool FirstTime;
 	void Awake ()
@@ -38,18 +38,18 @@ public class AppPaused : MonoBehaviour {
         if (!pauseStatus && !FirstTime)
         {
 
-            TimeSpan away = DateTime.Now.TimeOfDay - new TimeSpan(hour, mint, seconds) + TimeSpan.FromDays(1);
+            TimeSpan away = DateTime.Now.TimeOfDay - new TimeSpan(hour, minute, seconds) + TimeSpan.FromDays(1);
             hour = away.Hours;
-            mint = away.Minutes;
+            minute = away.Minutes;
             seconds = away.Seconds;
-            string planettime = hour.ToString() + ":" + mint.ToString() + ":" + seconds.ToString();
+            string planettime = hour.ToString() + ":" + minute.ToString() + ":" + seconds.ToString();
             Debug.Log("resume: " + planettime);
 
         }
         else
         {
             hour = (DateTime.Now.Hour);
-            mint = (DateTime.Now.Minute);
+            minute = (DateTime.Now.Minute);
             seconds = (DateTime.Now.Second);
         }
         isPaused = pauseStatus;

@@ -42,7 +42,7 @@ public class JobTests
         pauser.SendMessage("OnApplicationPause", false);
         pauser.SendMessage("OnApplicationPause", true);
         DateTime before = DateTime.Now, pausedAt = before.Date.AddHours(before.Hour).AddSeconds(-1);
-        foreach (var (field, value) in new[] { ("hour", pausedAt.Hour), ("mint", 59), ("seconds", 59) })
+        foreach (var (field, value) in new[] { ("hour", pausedAt.Hour), ("minute", 59), ("seconds", 59) })
         {
             typeof(AppPaused).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(pauser.GetComponent<AppPaused>(), value);
         }
