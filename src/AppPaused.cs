@@ -42,8 +42,7 @@ public class AppPaused : MonoBehaviour {
             hour = away.Hours;
             minute = away.Minutes;
             seconds = away.Seconds;
-            string planettime = hour.ToString() + ":" + minute.ToString() + ":" + seconds.ToString();
-            Debug.Log("resume: " + planettime);
+            Debug.Log("resume: " + hour + ":" + minute + ":" + seconds);
 
         }
         else
